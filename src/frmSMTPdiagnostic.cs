@@ -84,7 +84,7 @@ namespace SMTPdiagnostic
             ToolStripMenuItem menuItem;
             if (_recentFiles.Count > 0)
             {
-                // most recent file (index 0) is at the top; least recent file at the bottom
+                // most recent file (last index) is at the top; least recent file at the bottom
                 for (var index = _recentFiles.Count - 1; index >= 0; index--)
                 {
                     var filepath = _recentFiles[index];
