@@ -323,17 +323,11 @@ namespace SMTPdiagnostic
                     smtpClient.Credentials = credential;
                 }
 
-                // A blank or non-numeric port leaves SmtpClient on its default port, because the
-                // conversion error is swallowed.
+                // A blank port leaves SmtpClient on its default port. A non-numeric one stops the
+                // send with the conversion error.
                 if (portNumber != null && portNumber.Trim().Length > 0)
                 {
-                    try
-                    {
-                        smtpClient.Port = System.Convert.ToInt32(portNumber);
-                    }
-                    catch
-                    {
-                    }
+                    smtpClient.Port = System.Convert.ToInt32(portNumber);
                 }
 
                 // The inner try keeps a failure during sending apart from a failure while building
@@ -358,6 +352,14 @@ namespace SMTPdiagnostic
             catch (Exception ex)
             {
                 ShowStatus($"Encountered error preparing message:\r\n{ex.GetAllMessages()}");
+            }
+            finally
+            {
+                // Disposing the attachments closes their files (Mono's MailMessage.Dispose leaves
+                // them open), and disposing the client closes its connection.
+                message?.Attachments.Dispose();
+                message?.Dispose();
+                smtpClient?.Dispose();
             }
         }
 
@@ -464,15 +466,8 @@ namespace SMTPdiagnostic
             frmEditHeader.ShowDialog();
             if (frmEditHeader.DialogResult == DialogResult.OK)
             {
-                // Entries are matched by Key, so every header that shares the edited key receives
-                // the new value. If the key was changed in the dialog, no entry matches.
-                for (var i = 0; i < _messageHeader.Count; i++)
-                {
-                    if (_messageHeader[i].Key == frmEditHeader.Header.Key)
-                    {
-                        _messageHeader[i].Value = frmEditHeader.Header.Value;
-                    }
-                }
+                // Only the selected entry takes the edited key and value.
+                _messageHeader[lstHeaders.SelectedIndex] = frmEditHeader.Header;
 
                 lstHeaders.DataSource = null;
                 lstHeaders.DataSource = _messageHeader;
@@ -608,8 +603,8 @@ namespace SMTPdiagnostic
         {
             var config = new Config();
             config.ServerName = txtSMTPServer.Text;
-            // Empty port text is stored as 0. Non-numeric text makes int.Parse throw here.
-            config.ServerPort = string.IsNullOrEmpty(txtSMTPPort.Text) ? 0 : int.Parse(txtSMTPPort.Text);
+            // Empty or non-numeric port text is stored as 0.
+            config.ServerPort = int.TryParse(txtSMTPPort.Text, out var port) ? port : 0;
             config.EncryptedConnection = chkRequiresEncryptedConnection.Checked;
             config.RequiresAuthorization = chkSMTPAuthorization.Checked;
             config.Username = txtSMTPUsername.Text;

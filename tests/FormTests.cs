@@ -176,6 +176,13 @@ namespace SMTPdiagnostic.Tests
             list.SelectedIndex = 0;
             Find<Button>(_form, "btnHeaderDelete").PerformClick();
             Assert.Empty(list.Items);
+
+            // an edit changes only the selected entry, even where another shares its key
+            Call(_form, "DeserializeForm", "{\"Headers\":[{\"Key\":\"X-Test\",\"Value\":\"1\"},{\"Key\":\"X-Test\",\"Value\":\"2\"}]}");
+            list.SelectedIndex = 1;
+            WhenOpen<frmEditHeader>(d => { Set(d, "txtHeaderValue", "5"); Find<Button>(d, "btnOK").PerformClick(); });
+            Call(_form, "lstHeaders_DoubleClick", list, EventArgs.Empty);
+            Assert.Equal(new[] { "X-Test: 1", "X-Test: 5" }, list.Items.Cast<object>().Select(i => i.ToString()));
         }
 
         [Fact]
@@ -214,6 +221,10 @@ namespace SMTPdiagnostic.Tests
             Assert.True(Find<CheckBox>(_form, "chkTime12HourFormat").Checked);
             Assert.Equal("X-Test: 1", Find<ListBox>(_form, "lstHeaders").Items[0].ToString());
             Assert.Equal(saved, Call(_form, "SerializeForm"));
+
+            // a port that is not a number is saved as none instead of stopping the save
+            Set(_form, "txtSMTPPort", "58x");
+            Assert.Contains("\"ServerPort\":0,", (string)Call(_form, "SerializeForm"));
         }
 
         [Fact]
