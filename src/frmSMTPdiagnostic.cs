@@ -526,14 +526,21 @@ namespace SMTPdiagnostic
 
             if (ofd.ShowDialog() == DialogResult.OK)
             {
-                var sFilePath = ofd.FileName;
-                var json = File.ReadAllText(sFilePath);
-                DeserializeForm(json);
+                try
+                {
+                    var sFilePath = ofd.FileName;
+                    var json = File.ReadAllText(sFilePath);
+                    DeserializeForm(json);
 
-                _recentFiles.AddFile(sFilePath);
-                _recentFiles.Save();
+                    _recentFiles.AddFile(sFilePath);
+                    _recentFiles.Save();
 
-                UpdateControls();
+                    UpdateControls();
+                }
+                catch (Exception ex)
+                {
+                    ShowStatus($"Error loading configuration file:\r\n{ex.GetAllMessages()}", true);
+                }
             }
         }
 

@@ -72,7 +72,7 @@ namespace SMTPdiagnostic.Tests
             EventHandler handler = null;
             handler = (s, e) =>
             {
-                var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
                 if (dialog != null)
                 {
                     Application.Idle -= handler;
@@ -225,6 +225,13 @@ namespace SMTPdiagnostic.Tests
             // a port that is not a number is saved as none instead of stopping the save
             Set(_form, "txtSMTPPort", "58x");
             Assert.Contains("\"ServerPort\":0,", (string)Call(_form, "SerializeForm"));
+
+            // Load of a file that is not a configuration says why, and the program goes on
+            var notConfig = Path.Combine(_dir, "note.cfg");
+            File.WriteAllText(notConfig, "hello");
+            WhenOpen<Form>(d => { d.Controls.OfType<ComboBox>().Single(c => c.Focused).Text = notConfig; d.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick(); });
+            Menu(_form, "mnuItemFileLoad").PerformClick();
+            Assert.StartsWith("Error loading configuration file:\r\n", Status(_form));
         }
 
         [Fact]
