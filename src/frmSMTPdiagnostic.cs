@@ -229,7 +229,7 @@ namespace SMTPdiagnostic
         {
             // This time is taken once, so the body timestamp, the subject timestamp and the status
             // line all show the same local time.
-            var utcSendTime = DateTime.Now; // before send
+            var sendTime = DateTime.Now; // before send
 
             var htmlBreak = "";
             var htmlText = "";
@@ -247,7 +247,7 @@ namespace SMTPdiagnostic
             htmlBreak = $"<div style=\"font-family: Arial, sans-serif; color: black; font-size: 10pt\">";
             if (chkEmailAutoTimestamp.Checked)
             {
-                htmlText = htmlText + $"<br /><br />Sent at: {utcSendTime.ToString(_currentDateTimeFormat, CultureInfo.InvariantCulture)}";
+                htmlText = htmlText + $"<br /><br />Sent at: {sendTime.ToString(_currentDateTimeFormat, CultureInfo.InvariantCulture)}";
 
             }
             htmlText = htmlText + "</div>";
@@ -286,7 +286,7 @@ namespace SMTPdiagnostic
 
                 // Macros are replaced after the timestamp is appended, so a macro in the subject
                 // or body is expanded at send time.
-                var subject = ReplaceMacros(txtEmailSubject.Text + (chkSubjectAutoTimestamp.Checked ? $" {utcSendTime.ToString(_currentDateTimeFormat, CultureInfo.InvariantCulture)}" : ""));
+                var subject = ReplaceMacros(txtEmailSubject.Text + (chkSubjectAutoTimestamp.Checked ? $" {sendTime.ToString(_currentDateTimeFormat, CultureInfo.InvariantCulture)}" : ""));
                 var htmlMessage = ReplaceMacros(htmlBreak + rtbEmailBody.Text + htmlText);
 
                 message.Subject = subject;
@@ -346,7 +346,7 @@ namespace SMTPdiagnostic
 
                 if (sentOk)
                 {
-                    ShowStatus(String.Format(@$"Message sent at {utcSendTime.ToString(_currentDateTimeFormat, CultureInfo.InvariantCulture)}"));
+                    ShowStatus(String.Format(@$"Message sent at {sendTime.ToString(_currentDateTimeFormat, CultureInfo.InvariantCulture)}"));
                 }
             }
             catch (Exception ex)
@@ -485,17 +485,17 @@ namespace SMTPdiagnostic
         {
             // Local time is used. All tokens except IsoDateTime use the current culture, for names
             // such as the month and weekday.
-            var dtUTC = DateTime.Now;
+            var dtNow = DateTime.Now;
 
             value = value
-                .Replace("{{IsoDateTime}}", dtUTC.ToString(_currentDateTimeFormat, CultureInfo.InvariantCulture))
-                .Replace("{{LocaleDateTime}}", dtUTC.ToString())
-                .Replace("{{yyyy}}", dtUTC.ToString("yyyy"))
-                .Replace("{{yy}}", dtUTC.ToString("yy"))
-                .Replace("{{MMMM}}", dtUTC.ToString("MMMM"))
-                .Replace("{{MMM}}", dtUTC.ToString("MMM"))
-                .Replace("{{dddd}}", dtUTC.ToString("dddd"))
-                .Replace("{{ddd}}", dtUTC.ToString("ddd"))
+                .Replace("{{IsoDateTime}}", dtNow.ToString(_currentDateTimeFormat, CultureInfo.InvariantCulture))
+                .Replace("{{LocaleDateTime}}", dtNow.ToString())
+                .Replace("{{yyyy}}", dtNow.ToString("yyyy"))
+                .Replace("{{yy}}", dtNow.ToString("yy"))
+                .Replace("{{MMMM}}", dtNow.ToString("MMMM"))
+                .Replace("{{MMM}}", dtNow.ToString("MMM"))
+                .Replace("{{dddd}}", dtNow.ToString("dddd"))
+                .Replace("{{ddd}}", dtNow.ToString("ddd"))
                 .Replace("{{MachineName}}", Environment.MachineName)
                 .Replace("{{OSVersion}}", Environment.OSVersion.ToString())
                 .Replace("{{UserName}}", Environment.UserName)
