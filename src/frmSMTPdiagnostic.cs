@@ -178,18 +178,18 @@ namespace SMTPdiagnostic
             }
 
             // validate email format
-            var validEmailXML = IsValidEmailAddress(txtEmailFrom.Text);
-            if (bSuccess && !validEmailXML.Item1)
+            var validEmail = IsValidEmailAddress(txtEmailFrom.Text);
+            if (bSuccess && !validEmail.Item1)
             {
                 bSuccess = false;
-                sError = validEmailXML.Item2;
+                sError = validEmail.Item2;
             }
 
-            validEmailXML = IsValidEmailAddress(txtEmailTo.Text);
-            if (bSuccess && !validEmailXML.Item1)
+            validEmail = IsValidEmailAddress(txtEmailTo.Text);
+            if (bSuccess && !validEmail.Item1)
             {
                 bSuccess = false;
-                sError = validEmailXML.Item2;
+                sError = validEmail.Item2;
             }
 
             if (!bSuccess)
@@ -231,8 +231,8 @@ namespace SMTPdiagnostic
             // line all show the same local time.
             var sendTime = DateTime.Now; // before send
 
-            var htmlBreak = "";
-            var htmlText = "";
+            var htmlStart = "";
+            var htmlEnd = "";
 
             string serverName;
             MailMessage? message = null;
@@ -242,15 +242,15 @@ namespace SMTPdiagnostic
 
             ShowStatus("", false);
 
-            // The body is wrapped in a div that is opened here and closed in htmlText, so the
+            // The body is wrapped in a div that htmlStart opens and htmlEnd closes, so the
             // optional timestamp falls inside the same styled block.
-            htmlBreak = $"<div style=\"font-family: Arial, sans-serif; color: black; font-size: 10pt\">";
+            htmlStart = $"<div style=\"font-family: Arial, sans-serif; color: black; font-size: 10pt\">";
             if (chkEmailAutoTimestamp.Checked)
             {
-                htmlText = htmlText + $"<br /><br />Sent at: {sendTime.ToString(_currentDateTimeFormat, CultureInfo.InvariantCulture)}";
+                htmlEnd = htmlEnd + $"<br /><br />Sent at: {sendTime.ToString(_currentDateTimeFormat, CultureInfo.InvariantCulture)}";
 
             }
-            htmlText = htmlText + "</div>";
+            htmlEnd = htmlEnd + "</div>";
 
             serverName = txtSMTPServer.Text;
             portNumber = txtSMTPPort.Text;
@@ -287,7 +287,7 @@ namespace SMTPdiagnostic
                 // Macros are replaced after the timestamp is appended, so a macro in the subject
                 // or body is expanded at send time.
                 var subject = ReplaceMacros(txtEmailSubject.Text + (chkSubjectAutoTimestamp.Checked ? $" {sendTime.ToString(_currentDateTimeFormat, CultureInfo.InvariantCulture)}" : ""));
-                var htmlMessage = ReplaceMacros(htmlBreak + rtbEmailBody.Text + htmlText);
+                var htmlMessage = ReplaceMacros(htmlStart + rtbEmailBody.Text + htmlEnd);
 
                 message.Subject = subject;
                 // The body text is sent as HTML as typed. Markup in the message box is not
