@@ -244,7 +244,7 @@ namespace SMTPdiagnostic
 
             // The body is wrapped in a div that htmlStart opens and htmlEnd closes, so the
             // optional timestamp falls inside the same styled block.
-            htmlStart = $"<div style=\"font-family: Arial, sans-serif; color: black; font-size: 10pt\">";
+            htmlStart = "<div style=\"font-family: Arial, sans-serif; color: black; font-size: 10pt\">";
             if (chkEmailAutoTimestamp.Checked)
             {
                 htmlEnd = htmlEnd + $"<br /><br />Sent at: {sendTime.ToString(_currentDateTimeFormat, CultureInfo.InvariantCulture)}";
@@ -327,7 +327,7 @@ namespace SMTPdiagnostic
                 // send with the conversion error.
                 if (portNumber != null && portNumber.Trim().Length > 0)
                 {
-                    smtpClient.Port = System.Convert.ToInt32(portNumber);
+                    smtpClient.Port = Convert.ToInt32(portNumber);
                 }
 
                 // The inner try keeps a failure during sending apart from a failure while building
@@ -346,7 +346,7 @@ namespace SMTPdiagnostic
 
                 if (sentOk)
                 {
-                    ShowStatus(String.Format(@$"Message sent at {sendTime.ToString(_currentDateTimeFormat, CultureInfo.InvariantCulture)}"));
+                    ShowStatus($"Message sent at {sendTime.ToString(_currentDateTimeFormat, CultureInfo.InvariantCulture)}");
                 }
             }
             catch (Exception ex)
